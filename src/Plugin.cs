@@ -18,6 +18,16 @@ public sealed class Plugin : StratumPlugin
     public override void OnSetup(IStageContext<Empty> ctx)
     {
     }
+    public override IEnumerator OnRuntime(IStageContext<IEnumerator> ctx)
+    {
+        var pipeline = new AssetPipeline<IEnumerator>();
+        JobSetup(pipeline);
+        JobSetup2(pipeline);
+        foreach (var job in pipeline)
+        {
+            yield return job(ctx);
+        }
+    }
     internal void JobSetup(AssetPipeline<IEnumerator> pipeline)
     {
         // Registers the bundle under the item_data stage of the h3vr.otherloader loader; the
