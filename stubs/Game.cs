@@ -5,8 +5,8 @@ using System.Collections;
 using Stratum;
 
 var plugin = new Plugin();
-plugin.OnSetup(new IStageContext<Empty>());
-var run = plugin.OnRuntime(new IStageContext<IEnumerator>());
+plugin.OnSetup(new StageContext<Empty>());
+var run = plugin.OnRuntime(new StageContext<IEnumerator>());
 while (run.MoveNext()) { }
 
 namespace UnityEngine { }
@@ -23,14 +23,15 @@ namespace Stratum
         public abstract IEnumerator OnRuntime(IStageContext<IEnumerator> ctx);
     }
     public class Empty { }
-    public class IStageContext<TRet>
+    public interface IStageContext<TRet>
     {
-        public TRet Load(string guid, string loader, string path)
+        TRet Load(string guid, string loader, string path)
         {
             Console.WriteLine($"{guid}::{loader} {path} {File.ReadAllBytes(path).Length}");
             return default!;
         }
     }
+    class StageContext<TRet> : IStageContext<TRet> { }
 }
 namespace Stratum.Jobs
 {
